@@ -11,11 +11,12 @@ namespace XMLManager
             // objType must match the file's root element, or Deserialize throws
             // InvalidOperationException.
             XmlSerializer ser = new XmlSerializer(objType);
-            // If Deserialize throws, Close is skipped and the file stays open until the reader is
-            // collected.
-            StreamReader reader = new StreamReader(filePath);
-            object newObject = ser.Deserialize(reader);
-            reader.Close();
+            // The reader is closed even when Deserialize throws.
+            object newObject;
+            using (StreamReader reader = new StreamReader(filePath))
+            {
+                newObject = ser.Deserialize(reader);
+            }
             return newObject;
         }
     }

@@ -163,6 +163,8 @@ namespace XMLManager.Tests
             new XMLGenerator().SaveXML(path, new EventFilters { AssociationLogic = "AND" }, typeof(EventFilters));
 
             Assert.Throws<InvalidOperationException>(() => new XMLParser().ParseXML(path, typeof(SeverityValues)));
+            //The failed read must have closed the file, so it can be opened for sole use.
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             Assert.Equal("AND", Load<EventFilters>(path).AssociationLogic);
         }
     }

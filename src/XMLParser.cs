@@ -12,12 +12,10 @@ namespace XMLManager
             // InvalidOperationException.
             XmlSerializer ser = new XmlSerializer(objType);
             // The reader is closed even when Deserialize throws.
-            object newObject;
             using (StreamReader reader = new StreamReader(filePath))
             {
-                newObject = ser.Deserialize(reader);
+                return ser.Deserialize(reader);
             }
-            return newObject;
         }
     }
 }
